@@ -32,6 +32,8 @@ namespace SocketClient
             Client.Initialize(new ReceiveFilter(startFilter, endFilter),
                                                 new Action<StringPackageInfo>(onReceived));
             Client.Error += new EventHandler<SuperSocket.ClientEngine.ErrorEventArgs>(ClientError);
+            Client.Connected += ClientConnected;
+            Client.Closed += ClientClosed;
         }
 
 
