@@ -262,7 +262,7 @@ namespace FactoryControl
             this.factoryButton3.Size = new System.Drawing.Size(47, 53);
             this.factoryButton3.TabIndex = 22;
             this.factoryButton3.Tag2 = 1;
-            this.factoryButton3.Text = "V-";
+            this.factoryButton3.Text = "U-";
             this.factoryButton3.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.factoryButton3.UseVisualStyleBackColor = false;
             this.factoryButton3.Click += new System.EventHandler(this.JogMove_Click);
