@@ -156,6 +156,7 @@ namespace SpeedMonitorClient.ViewModel
                     server.Host = bsv.Host;
                     server.Latitude = bsv.Latitude;
                     server.Longitude = bsv.Longitude;
+                    Host = server.Host;
                 }
             }
             catch (Exception ex)
@@ -769,7 +770,7 @@ namespace SpeedMonitorClient.ViewModel
             Task.Run(() =>
             {
                 var speed = SpeedTest.Net.HttpHelper.GetExternalIp();
-                Application.Current.Dispatcher.Invoke(new Action(() => { externalIP = speed; }));
+                Application.Current.Dispatcher.Invoke(new Action(() => { ExternalIP = speed; }));
             });
         }
         #endregion Properties

@@ -8,7 +8,6 @@ using System.Windows.Threading;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using LiveCharts;
-using LiveCharts.Configurations;
 using Newtonsoft.Json;
 using SpeedMonitor.Util;
 using SpeedMonitorClient.Util;
