@@ -11,7 +11,7 @@ namespace SuperSocket.ClientEngine
 {
     public class EasyClient
     {
-        private AsyncTcpSession session;
+        private Connection connection;
         private Action reset;
         private Action<byte[], int, int> receive;
 
@@ -21,7 +21,11 @@ namespace SuperSocket.ClientEngine
 
         public bool IsConnected
         {
-            get { return session != null && session.IsConnected; }
+            get
+            {
+                var current = connection;
+                return current != null && current.Closed == 0 && current.Session.IsConnected;
+            }
         }
 
         public void Initialize<TPackageInfo>(BeginEndMarkReceiveFilter<TPackageInfo> receiveFilter, Action<TPackageInfo> handler)
@@ -40,42 +44,56 @@ namespace SuperSocket.ClientEngine
         public Task<bool> ConnectAsync(EndPoint remoteEndPoint)
         {
             var result = new TaskCompletionSource<bool>();
-            var newSession = new AsyncTcpSession();
-            int closed = 0;
-            newSession.DataReceived += (sender, e) => receive(e.Data, e.Offset, e.Length);
-            newSession.Connected += (sender, e) =>
+            var current = new Connection();
+            current.Session.DataReceived += (sender, e) => receive(e.Data, e.Offset, e.Length);
+            current.Session.Connected += (sender, e) =>
             {
                 result.TrySetResult(true);
                 Connected?.Invoke(this, e);
             };
-            newSession.Error += (sender, e) =>
+            current.Session.Error += (sender, e) =>
             {
+                // Closing the link cuts its pending receive, which is no error.
+                if (current.Closed == 1)
+                    return;
                 Error?.Invoke(this, e);
                 result.TrySetResult(false);
             };
-            newSession.Closed += (sender, e) =>
+            current.Session.Closed += (sender, e) =>
             {
                 result.TrySetResult(false);
                 // Raised once for each connection, however often it is closed.
-                if (Interlocked.Exchange(ref closed, 1) == 0)
+                if (Interlocked.Exchange(ref current.Closed, 1) == 0)
                     Closed?.Invoke(this, e);
             };
             reset();
-            session = newSession;
-            newSession.Connect(remoteEndPoint);
+            connection = current;
+            current.Session.Connect(remoteEndPoint);
             return result.Task;
         }
 
         public void Send(byte[] data)
         {
-            session.Send(data, 0, data.Length);
+            connection.Session.Send(data, 0, data.Length);
         }
 
+        /// <summary>
+        /// Closes the link, if one is up, and raises Closed before it returns, so a connect that
+        /// follows reports after it.
+        /// </summary>
         public void Close()
         {
-            var current = session;
-            if (current != null && current.IsConnected)
-                current.Close();
+            var current = connection;
+            if (current == null || !current.Session.IsConnected || Interlocked.Exchange(ref current.Closed, 1) == 1)
+                return;
+            current.Session.Close();
+            Closed?.Invoke(this, EventArgs.Empty);
+        }
+
+        private class Connection
+        {
+            public readonly AsyncTcpSession Session = new AsyncTcpSession();
+            public int Closed;
         }
     }
 }

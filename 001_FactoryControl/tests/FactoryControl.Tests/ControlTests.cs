@@ -90,7 +90,7 @@ namespace FactoryControl.Tests
         /// <summary>
         /// Raises the key press a typed key gives.
         /// </summary>
-        static void Press(Control control, char key)
+        internal static void Press(Control control, char key)
         {
             typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(control, new object[] { new KeyPressEventArgs(key) });

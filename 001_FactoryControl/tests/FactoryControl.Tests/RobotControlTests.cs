@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,15 +72,46 @@ namespace FactoryControl.Tests
         }
 
         [Fact]
-        public void ExecuteSendsTheSixTargets()
+        public void SettingsDialogSavesTheSettingAndReconnects()
         {
-            string[] targets = { "xlocalton", "ylocalton", "zlocalton", "ulocalton", "vlocalton", "wlocalton" };
-            string[] values = { "1.5", "-2", "3", "45", "90", "180" };
+            var controller = new TcpListener(IPAddress.Loopback, 0);
+            controller.Start();
+            int port = ((IPEndPoint)controller.LocalEndpoint).Port;
+            WhenOpen<Robot.Form_RobotSetting>(dialog =>
+            {
+                dialog.Controls.Find("txtName", true)[0].Text = "焊接机械手";
+                ((NumericUpDown)dialog.Controls.Find("numPort", true)[0]).Value = port;
+                ((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+            });
+            Find<Button>("BtnSetting").PerformClick();
+
+            var accept = controller.AcceptTcpClientAsync();
+            WaitFor(() => accept.IsCompleted);
+            accept.Result.Close();
+            controller.Stop();
+            var saved = (Robot.RobotSetting)Xml_Serializer.deserialize_from_xml(settingFile, typeof(Robot.RobotSetting));
+            Assert.Equal("焊接机械手", saved.Name);
+            Assert.Equal("127.0.0.1", saved.IP);
+            Assert.Equal(port, saved.Port);
+            Assert.Equal("焊接机械手", Find<Control>("LabRobotName").Text);
+        }
+
+        [Fact]
+        public void TargetEntryAndExecuteSendTheSixTargets()
+        {
+            WhenOpen<Form_NumberEditor>(editor =>
+            {
+                editor.numberInput.Text = "12.34";
+                ControlTests.Press(editor.numberInput, '\r');
+            });
+            Click(Find<FactoryLabelEx>("xlocalton"));
+            string[] targets = { "ylocalton", "zlocalton", "ulocalton", "vlocalton", "wlocalton" };
+            string[] values = { "-2", "3", "45", "90", "180" };
             for (int i = 0; i < targets.Length; i++)
                 Find<FactoryLabelEx>(targets[i]).StrValue = values[i];
 
             Find<Button>("btnAbsMove").PerformClick();
-            Assert.Equal("#102;1;1.5;-2;3;45;90;180;", ReadUntil("\r\n"));
+            Assert.Equal("#102;1;12.3;-2;3;45;90;180;", ReadUntil("\r\n"));
         }
 
         [Fact]
@@ -103,11 +136,38 @@ namespace FactoryControl.Tests
             robot.Close();
             WaitFor(() => connect.Visible);
             Assert.Equal("断开服务器\r\n", Find<Control>("txtAll").Text);
+
+            connect.PerformClick();
+            var accept = listener.AcceptTcpClientAsync();
+            WaitFor(() => accept.IsCompleted);
+            WaitFor(() => !connect.Visible);
         }
 
         T Find<T>(string name) where T : Control
         {
             return (T)form.Robot.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Acts on the dialog of the given kind once it is open.
+        /// </summary>
+        static void WhenOpen<TForm>(Action<TForm> act) where TForm : Form
+        {
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<TForm>().FirstOrDefault(form => form.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                act(dialog);
+            };
+            Application.Idle += idle;
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         void Write(string text)
