@@ -1,5 +1,6 @@
 // Replacement of the DevComponents DotNetBar number field that Form_NumberEditor uses, built on
 // Windows Forms. Written from its callers: what only sets a look is a plain property.
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -42,11 +43,7 @@ namespace DevComponents.Editors
             {
                 if (!double.TryParse(base.Text, out double value))
                     return string.Empty;
-                if (value > MaxValue)
-                    value = MaxValue;
-                if (value < MinValue)
-                    value = MinValue;
-                return value.ToString(DisplayFormat);
+                return Math.Max(MinValue, Math.Min(MaxValue, value)).ToString(DisplayFormat);
             }
             set { base.Text = value; }
         }
