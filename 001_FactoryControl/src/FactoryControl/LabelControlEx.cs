@@ -25,8 +25,7 @@ namespace FactoryControl
             get { return labelvalue; }
             set
             {
-                // A repeated value is ignored, so the text is not restored after ShowText replaces
-                // it.
+                // A repeated value is ignored; ShowText already shows the entry it selects.
                 if (labelvalue == value)
                     return;
                 else if (value < 0 || value >= showText.Length)
@@ -74,9 +73,8 @@ namespace FactoryControl
                     return;
 
                 showText = value;
-                // Always shows entry 0, even if Value or BoolValue currently point at another
-                // entry, and leaves those values unchanged.
-                this.Text = ShowText[0];
+                // Shows the entry that Value selects, or the out-of-range text.
+                this.Text = labelvalue >= 0 && labelvalue < showText.Length ? ShowText[labelvalue] : "值超出索引";
                 this.Refresh();
             }
         }

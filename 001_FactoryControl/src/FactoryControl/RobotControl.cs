@@ -167,7 +167,7 @@ namespace FactoryControl
 
 
                 //socket 客户端连接
-                if (robotSetting.Port != 0)
+                if (robotSetting != null && robotSetting.Port != 0)
                 {
                     // Skips the connect when the link is already up, so repeated initialisation
                     // does not open a second connection.
@@ -234,8 +234,9 @@ namespace FactoryControl
             {
                 Robot.Form_RobotSetting form_EilSetting = new Robot.Form_RobotSetting();
 
-                // The dialog is given the current settings object to edit.
-                form_EilSetting._RobotSetting = this.robotSetting;
+                // The dialog is given the current settings object to edit, or a new one when the file
+                // held none.
+                form_EilSetting._RobotSetting = this.robotSetting ?? new Robot.RobotSetting();
 
                 DialogResult dialogResult = form_EilSetting.ShowDialog();
                 if (dialogResult == DialogResult.OK)
@@ -352,8 +353,8 @@ namespace FactoryControl
                 frmNum.TitleText = string.Format("<font color = {0}><b>{1}</b></font>", "\"#0072BC\"", "请设置：" + lab.Tag);//文本标题
                 frmNum.numberInput.Text = lab.StrValue;//输入值
 
-                frmNum.ShowDialog();
                 frmNum.OriginValue = lab.StrValue;
+                frmNum.ShowDialog();
 
                 if (frmNum.DialogResult == DialogResult.OK)
                 {

@@ -47,7 +47,7 @@ namespace FactoryControl.Tests
             Assert.Equal("值超出索引", label.Text);
 
             label.ShowText = new[] { "停止", "运行" };
-            Assert.Equal("停止", label.Text);
+            Assert.Equal("运行", label.Text);
             label.Value = 0;
             label.Value = 1;
             Assert.Equal("运行", label.Text);
