@@ -50,8 +50,9 @@ namespace SpeedMonitorClient.ViewModel
         /// </summary>
         Server server;
         /// <summary>
-        /// Only the sampling task in SpeedStart cancels this, once the download chart holds more
-        /// than 20 points. The measuring loop and the end watcher both poll it.
+        /// The sampling task in SpeedStart cancels this once the download chart holds more than 20
+        /// points, and the measuring task once its download calls end. The measuring loop and the
+        /// end watcher both poll it.
         /// </summary>
         CancellationTokenSource downSource;
         /// <summary>
@@ -161,7 +162,7 @@ namespace SpeedMonitorClient.ViewModel
             }
             catch (Exception ex)
             {
-
+                server = null;
             }
             // The 2000 ms pause runs after every pass, including the one that succeeds, so a fresh
             // fetch adds 2 s before the test starts.
@@ -271,8 +272,9 @@ namespace SpeedMonitorClient.ViewModel
                 downSource = new CancellationTokenSource();
                 upSource = new CancellationTokenSource();
 
-                // Measuring task. Cancellation is checked before each call and passed into it.
-                // Without cancellation a phase ends after 15 download or 25 upload calls.
+                // Measuring task. Cancellation is checked before each call and passed into it; a
+                // call cancelled in flight ends its phase. Without cancellation a phase ends after
+                // 15 download or 25 upload calls, and the phase's token is then cancelled here.
                 Task.Run(async () =>
                 {
                     for (int i = 0; i < 15; i++)
@@ -281,7 +283,14 @@ namespace SpeedMonitorClient.ViewModel
                         {
                             break;
                         }
-                        speed = await SpeedTestClient.GetDownloadSpeed(downSource.Token, server, SpeedTestUnit.mbyte);
+                        try
+                        {
+                            speed = await SpeedTestClient.GetDownloadSpeed(downSource.Token, server, SpeedTestUnit.mbyte);
+                        }
+                        catch (OperationCanceledException)
+                        {
+                            break;
+                        }
                         // The UI switches to the download phase only after the first call
                         // completes; until then IsConnected stays true.
                         if (i == 0)
@@ -295,6 +304,7 @@ namespace SpeedMonitorClient.ViewModel
                             });
                         }
                     }
+                    downSource.Cancel();
                     Application.Current.Dispatcher.Invoke(() =>
                     {
                         IsDownRun = false;
@@ -312,7 +322,14 @@ namespace SpeedMonitorClient.ViewModel
                             break;
                         }
 
-                        speed = await SpeedTestClient.GetUploadSpeed(upSource.Token, server, SpeedTestUnit.mbyte);
+                        try
+                        {
+                            speed = await SpeedTestClient.GetUploadSpeed(upSource.Token, server, SpeedTestUnit.mbyte);
+                        }
+                        catch (OperationCanceledException)
+                        {
+                            break;
+                        }
                         // The first completed upload call switches the gauge to upload and to its
                         // brush.
                         if (i == 0)
@@ -324,6 +341,7 @@ namespace SpeedMonitorClient.ViewModel
                             });
                         }
                     }
+                    upSource.Cancel();
                 });
 
 
@@ -486,6 +504,7 @@ namespace SpeedMonitorClient.ViewModel
                         }
                         Thread.Sleep(1000);
                     }
+                    pingSender.Dispose();
                 });
             });
         }
@@ -493,7 +512,7 @@ namespace SpeedMonitorClient.ViewModel
 
         public TimeSpan SpeedAnimation
         {
-            get { return speedAnimation = TimeSpan.FromSeconds(1); }
+            get { return speedAnimation; }
             set { Set(ref speedAnimation, value); }
         }
 
