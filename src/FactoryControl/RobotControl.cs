@@ -56,7 +56,7 @@ namespace FactoryControl
         /// <summary>
         ///服务器数据更新行为
         /// </summary>
-        Action<RobotLocalation> updaDateRobotLocaltion;
+        Action<RobotLocalation> updateRobotLocaltion;
 
         /// <summary>
         ///输出行为
@@ -112,7 +112,7 @@ namespace FactoryControl
                 {
                     #region 声明变量
                     //接收到数据行为
-                    updaDateRobotLocaltion = new Action<RobotLocalation>((robotLocalation) => 
+                    updateRobotLocaltion = new Action<RobotLocalation>((robotLocalation) => 
                     {
                         xCurrentLocaltion.StrValue = robotLocalation.X;
                         yCurrentLocaltion.StrValue = robotLocalation.Y;
@@ -232,18 +232,18 @@ namespace FactoryControl
         {
             try
             {
-                Robot.Form_RobotSetting form_EilSetting = new Robot.Form_RobotSetting();
+                Robot.Form_RobotSetting form_RobotSetting = new Robot.Form_RobotSetting();
 
                 // The dialog is given the current settings object to edit, or a new one when the file
                 // held none.
-                form_EilSetting._RobotSetting = this.robotSetting ?? new Robot.RobotSetting();
+                form_RobotSetting._RobotSetting = this.robotSetting ?? new Robot.RobotSetting();
 
-                DialogResult dialogResult = form_EilSetting.ShowDialog();
+                DialogResult dialogResult = form_RobotSetting.ShowDialog();
                 if (dialogResult == DialogResult.OK)
                 {
                     //参数赋值
-                    this.robotSetting = form_EilSetting._RobotSetting;
-                    this.RobotName = form_EilSetting._RobotSetting.Name;
+                    this.robotSetting = form_RobotSetting._RobotSetting;
+                    this.RobotName = form_RobotSetting._RobotSetting.Name;
 
 
                     //文件夹不存在则创建
@@ -304,7 +304,6 @@ namespace FactoryControl
         {
             try
             {
-                var btn = sender as FactoryButton;
                 // Each target field's text is sent unchanged, in X, Y, Z, U, V, W order.
                 AbsMove(xlocalton.StrValue,ylocalton.StrValue,zlocalton.StrValue, ulocalton.StrValue, vlocalton.StrValue, wlocalton.StrValue);
 
@@ -359,8 +358,7 @@ namespace FactoryControl
                 if (frmNum.DialogResult == DialogResult.OK)
                 {
                     //新增或修改
-                    string newvalue = frmNum.NewValue;
-                    lab.StrValue = newvalue;
+                    lab.StrValue = frmNum.NewValue;
                 }
             }
             catch (Exception ex)
@@ -432,12 +430,12 @@ namespace FactoryControl
         /// <summary>
         /// 机械手点动
         /// </summary>
-        private void JogMove(string moveAxail, NumericUpDown numericUpDown)
+        private void JogMove(string moveAxis, NumericUpDown numericUpDown)
         {
             try
             {
                 //水平轴移动==============#101;速度;移动的轴名;点动距离;
-                string SendStr = String.Format("#101;{0};{1};{2};", ((int)motionSpeedMode).ToString(), moveAxail, numericUpDown.Value) + "\r\n";
+                string SendStr = String.Format("#101;{0};{1};{2};", ((int)motionSpeedMode).ToString(), moveAxis, numericUpDown.Value) + "\r\n";
 
                 //发送指令
                 superSocketClient.Client.Send(System.Text.Encoding.Default.GetBytes(SendStr));
@@ -473,17 +471,17 @@ namespace FactoryControl
         /// </summary>
         private void ResolveData(string command)
         {
-            var strayPara = command.Split(new char[] { ';' });
+            var commandParas = command.Split(new char[] { ';' });
             // Messages are split on ';' and only code "99" is handled; any other code is dropped
             // without notice.
-            switch (strayPara[0])
+            switch (commandParas[0])
             {
                 case "99":
                     //当前位置
-                    var robotLocalation = new RobotLocalation(strayPara[1], strayPara[2], strayPara[3], strayPara[4], strayPara[5], strayPara[6]);
+                    var robotLocalation = new RobotLocalation(commandParas[1], commandParas[2], commandParas[3], commandParas[4], commandParas[5], commandParas[6]);
                     // ResolveData runs on the data block's thread, so the label update is sent to
                     // the UI thread through BeginInvoke.
-                    gbRobotLocaltion.BeginInvoke(this.updaDateRobotLocaltion, new object[] { robotLocalation });
+                    gbRobotLocaltion.BeginInvoke(this.updateRobotLocaltion, new object[] { robotLocalation });
                     break;
             }
         }
