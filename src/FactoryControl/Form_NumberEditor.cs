@@ -85,10 +85,10 @@ namespace FactoryControl
             {
                 // Esc closes without setting DialogResult to OK, so NewValue keeps its previous
                 // value.
-                case (char)27://Esc
+                case (char)Keys.Escape:
                     this.Close();
                     break;
-                case (char)13://Enter
+                case (char)Keys.Enter:
                     // Uses the displayed text rather than the numeric value, so the result follows
                     // DisplayFormat "0.0" and stays within the ±100000 range.
                     this.NewValue = this.numberInput.Text;
