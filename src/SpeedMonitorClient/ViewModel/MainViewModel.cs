@@ -160,7 +160,7 @@ namespace SpeedMonitorClient.ViewModel
                     Host = server.Host;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 server = null;
             }
@@ -258,7 +258,6 @@ namespace SpeedMonitorClient.ViewModel
                 // Runs here, off the UI thread, because it blocks for as long as no server can be
                 // fetched.
                 InitLoad();
-                DownloadSpeed speed = null;
 
                 // Invoke is synchronous, so IsStart is already true before the sampling and ping
                 // loops first test it. Without this they could exit at once.
@@ -285,7 +284,7 @@ namespace SpeedMonitorClient.ViewModel
                         }
                         try
                         {
-                            speed = await SpeedTestClient.GetDownloadSpeed(downSource.Token, server, SpeedTestUnit.mbyte);
+                            await SpeedTestClient.GetDownloadSpeed(downSource.Token, server, SpeedTestUnit.mbyte);
                         }
                         catch (OperationCanceledException)
                         {
@@ -324,7 +323,7 @@ namespace SpeedMonitorClient.ViewModel
 
                         try
                         {
-                            speed = await SpeedTestClient.GetUploadSpeed(upSource.Token, server, SpeedTestUnit.mbyte);
+                            await SpeedTestClient.GetUploadSpeed(upSource.Token, server, SpeedTestUnit.mbyte);
                         }
                         catch (OperationCanceledException)
                         {
@@ -788,8 +787,8 @@ namespace SpeedMonitorClient.ViewModel
         {
             Task.Run(() =>
             {
-                var speed = SpeedTest.Net.HttpHelper.GetExternalIp();
-                Application.Current.Dispatcher.Invoke(new Action(() => { ExternalIP = speed; }));
+                var ip = SpeedTest.Net.HttpHelper.GetExternalIp();
+                Application.Current.Dispatcher.Invoke(() => { ExternalIP = ip; });
             });
         }
         #endregion Properties
